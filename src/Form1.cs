@@ -189,8 +189,8 @@ namespace InitSolrilor
         {
             Outs.Clear();
             lbOuts.Items.Clear();
-            // Outs keeps every Out element, but only those that have a Name are added to lbOuts.
-            Outs = aDevTree.Root.Descendants("Outs").Elements("Out").ToList();
+            // Outs keeps only the Out elements that have a Name, in the same order as lbOuts.
+            Outs = aDevTree.Root.Descendants("Outs").Elements("Out").Where(e => e.Element("Name") != null).ToList();
             foreach (XElement e in Outs)
                 if (e.Element("Name") != null)
                     lbOuts.Items.Add(e.Element("Name").Value);
@@ -267,12 +267,6 @@ namespace InitSolrilor
                         // two documents that were passed to Start.
                         LoadListsForControl(fconfig, fOPS);
                     }
-                    else
-                    {
-                        // A failed Start drops the task reference. The handlers that check
-                        // PollTask for null then stop forwarding settings.
-                        PollTask = null;
-                    }                    
                 }
                 catch (Exception)
                 {
@@ -900,8 +894,7 @@ namespace InitSolrilor
 
         private void btOutOn_Click(object sender, EventArgs e)
         {
-            // The index into Outs equals the list box index only while every Out has a Name,
-            // because LoadOutList adds rows just for named outs.
+            // Outs holds the named outs only, so the list box index is the index into Outs.
             if (lbOuts.SelectedIndex != -1)
                 SendCommand(int.Parse(Outs[lbOuts.SelectedIndex].Element("ID").Value), HWConfig.SolrilorConfig.DevTypes.dtOut, SolrilorSDK2.SolrilorCommands.Outs.SwitchOn);
             else
