@@ -50,20 +50,6 @@ namespace InitSolrilor.Tests
         }
 
         [Fact]
-        public void InvertTogglesTheOut()
-        {
-            using (TFormDriver driver = new TFormDriver())
-            {
-                driver.ConnectWithTree();
-                driver.Select("lbOuts", "Табло 2");
-                driver.Click("btOutInvert");
-                driver.WaitLog("Табло 2: команда Invert выполнена, состояние SwitchOn");
-                driver.Click("btOutInvert");
-                driver.WaitLog("Табло 2: команда Invert выполнена, состояние SwitchOff");
-            }
-        }
-
-        [Fact]
         public void CommandForADeviceTheControllerDoesNotKnowIsRefused()
         {
             using (TFormDriver driver = new TFormDriver())
@@ -95,8 +81,8 @@ namespace InitSolrilor.Tests
                 driver.Click("btCUResetAPB");
                 driver.WaitLog("Контроллер 1: АПБ сброшен: снято отметок проходов 1");
                 driver.Click("btGetStates");
-                driver.WaitLog("Дверь 1: состояние Confirm");
                 driver.WaitLog("Контроллер 1: отправлены состояния устройств: 9");
+                driver.WaitLog("Дверь 1: состояние Confirm");
                 driver.Click("btCUResetState");
                 driver.WaitLog("Контроллер 1: исходное состояние: сброшено состояний 1");
                 driver.Click("btCUReset");

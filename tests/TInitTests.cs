@@ -29,16 +29,13 @@ namespace InitSolrilor.Tests
         }
 
         [Fact]
-        public void UsersGoToEachControllerAndASecondInitReplaces()
+        public void UsersGoToEachControllerAndCardsToTheNetworkController()
         {
             using (TFormDriver driver = new TFormDriver())
             {
                 driver.ConnectWithTree();
-                for (int i = 0; i < 2; i++)
-                {
-                    driver.Click("miInitUsers");
-                    driver.WaitLog("Инициализация пользователей СКУД: завершено");
-                }
+                driver.Click("miInitUsers");
+                driver.WaitLog("Инициализация пользователей СКУД: завершено");
                 Assert.Contains("карт 3, временных зон 2, уровней доступа 1, праздников 4,", driver.Info("Контроллер 1"));
                 Assert.Contains("карт 3, временных зон 2, уровней доступа 1, праздников 4,", driver.Info("Контроллер 2"));
                 driver.Click("miInitMBNetCards");

@@ -139,6 +139,11 @@ namespace DutyPoll
         /// </summary>
         public void Stop()
         {
+            if (!FRunning)
+            {
+                Message("Опрос не запущен");
+                return;
+            }
             FStopRequested = true;
             FWake.Set();
         }

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Xml.Linq;
 using SolrilorSDK2;
 using DevTypes = HWConfig.SolrilorConfig.DevTypes;
@@ -32,6 +33,9 @@ namespace MBNetController
             new[] { "APB", "зон АПБ" },
             new[] { "OPS", "элементов ОПС" }
         };
+
+        /// <summary>Время записи одного набора данных в память КСК или контроллера, мс.</summary>
+        private const int WriteTime = 200;
 
         /// <summary>Группы команд по типам устройств.</summary>
         private static readonly Dictionary<int, Type> CommandGroups = new Dictionary<int, Type>
@@ -108,7 +112,7 @@ namespace MBNetController
         public void Start()
         {
             FListener.Start();
-            new System.Threading.Thread(Listen) { IsBackground = true }.Start();
+            new Thread(Listen) { IsBackground = true }.Start();
         }
 
         public void Stop()
@@ -173,15 +177,16 @@ namespace MBNetController
                 case "Command":
                     return Command(aRequest);
                 case "Init":
+                    Thread.Sleep(WriteTime);
                     return Init(aRequest);
                 case "Change":
+                    Thread.Sleep(WriteTime);
                     return Change(aRequest);
                 case "Clear":
                     string text = String.Format("конфигурация очищена: удалены дерево устройств ({0}) и наборов данных {1}", (FDevTree != null) ? "было" : "не было", FCUs.Values.Sum(c => c.Data.Count));
                     FDevTree = null;
                     FCUs = new Dictionary<int, TCU> { { 0, new TCU() } };
                     FStates.Clear();
-                    AddEvent(MBNet, text);
                     return Answer("OK", text, MBNet);
                 default:
                     return Answer("Error", "неизвестный запрос", MBNet);
@@ -356,7 +361,6 @@ namespace MBNetController
                     text = String.Format("восстановлено событий с {0:dd.MM.yyyy HH:mm:ss}: {1}", from, events.Count);
                     break;
             }
-            AddEvent(aCU, text);
             return Answer("OK", text, aCU);
         }
         #endregion
@@ -418,7 +422,6 @@ namespace MBNetController
             }
             if (aRequest.Attribute("UseMNOPS") != null)
                 text += String.Format(", UseCardRetentionEvent {0}, UseMNOPS {1}", (string)aRequest.Attribute("UseCardRetentionEvent"), (string)aRequest.Attribute("UseMNOPS"));
-            AddEvent(target, text);
             return Answer("OK", text, target);
         }
 
@@ -451,7 +454,6 @@ namespace MBNetController
                 ops.Element(section).Add(new XElement(item.Name, item.Attributes().Where(a => a.Name != "Section"), item.Nodes()));
             }
             string text = String.Format("изменения ОПС применены: добавлено {0}, изменено {1}, удалено {2}; элементов ОПС {3}", added.Count, changed.Count, removed.Count, Count(cu, "OPS"));
-            AddEvent(target, text);
             return Answer("OK", text, target);
         }
         #endregion
