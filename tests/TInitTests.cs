@@ -78,7 +78,7 @@ namespace InitSolrilor.Tests
             {
                 driver.ConnectWithTree();
                 driver.Click("miInitMBNetOPS");
-                driver.WaitLog("Инициализация ОПС в КСК: завершено");
+                driver.WaitLog("КСК: принято элементов ОПС: 3");
                 driver.Click("miInitCUOPS");
                 driver.WaitLog("Контроллер 2: принято элементов ОПС: 4");
                 driver.WaitLog("Инициализация ОПС в контроллерах: завершено");
@@ -113,7 +113,7 @@ namespace InitSolrilor.Tests
             {
                 driver.ConnectWithTree();
                 driver.Click("tbClear");
-                driver.WaitLog("КСК: конфигурация очищена: удалены дерево устройств (было) и наборов данных 1");
+                driver.WaitLog("КСК: конфигурация очищена: удалено контроллеров 2, наборов данных 1");
                 driver.Select("lbDoors", "Дверь 1");
                 driver.Click("btDoorOpen");
                 driver.WaitLog("Дверь 1: команда отклонена: устройство неизвестно КСК");

@@ -121,11 +121,6 @@ namespace DutyPoll
             }
             FDevTree = aDevTree;
             FOPSConfig = aOPSConfig;
-            lock (FLock)
-            {
-                FJobs.Clear();
-                FInits = 0;
-            }
             FBreakInit = false;
             FStopRequested = false;
             FRunning = true;

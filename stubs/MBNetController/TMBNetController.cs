@@ -183,7 +183,7 @@ namespace MBNetController
                     Thread.Sleep(WriteTime);
                     return Change(aRequest);
                 case "Clear":
-                    string text = String.Format("конфигурация очищена: удалены дерево устройств ({0}) и наборов данных {1}", (FDevTree != null) ? "было" : "не было", FCUs.Values.Sum(c => c.Data.Count));
+                    string text = String.Format("конфигурация очищена: удалено контроллеров {0}, наборов данных {1}", FCUs.Count - 1, FCUs.Values.Sum(c => c.Data.Count));
                     FDevTree = null;
                     FCUs = new Dictionary<int, TCU> { { 0, new TCU() } };
                     FStates.Clear();
