@@ -527,7 +527,7 @@ namespace InitSolrilor
         private void miApplyMBNet_Click(object sender, EventArgs e)
         {
             if (textPathUsers.Text != "")
-                if ((textNewMNOPS.Text != "") || (textNewCUOPS.Text != ""))
+                if (textNewMNOPS.Text != "")
                 {
                     try
                     {
@@ -551,7 +551,7 @@ namespace InitSolrilor
         private void miApplyCU_Click(object sender, EventArgs e)
         {
             if (textPathUsers.Text != "")
-                if ((textNewMNOPS.Text != "") || (textNewCUOPS.Text != ""))
+                if (textNewCUOPS.Text != "")
                 {
                     try
                     {

@@ -50,12 +50,19 @@ namespace InitSolrilor.Tests
         }
 
         /// <summary>
-        /// Clicks a button or menu item through its Click event, as the Designer wired it.
+        /// Clicks a button or menu item through its Click event, as the Designer wired it. A window
+        /// the click leaves open (a message box) is closed after two seconds, so the test goes on
+        /// and fails on what the log lacks.
         /// </summary>
         public void Click(string aName)
         {
             object item = Get<object>(aName);
-            item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 2000 })
+            {
+                timer.Tick += (aSender, aArgs) => Application.OpenForms.Cast<Form>().First(f => f != Form).Close();
+                timer.Start();
+                item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(item, new object[] { EventArgs.Empty });
+            }
         }
 
         public string Items(string aList)
