@@ -422,7 +422,7 @@ namespace DutyPoll
         public void InitUsers(string aPath, XDocument aDevTree, XDocument aTimeZones, XDocument aAccessLevels, XDocument aCards, XDocument aHolidays)
         {
             Dictionary<string, XDocument> data = new Dictionary<string, XDocument> { { "TimeZones", aTimeZones }, { "AccessLevels", aAccessLevels }, { "Cards", aCards }, { "Holidays", aHolidays } };
-            AddJob("Инициализация пользователей СКУД", () => UserSteps(Controllers(aDevTree).Select(id => new KeyValuePair<int?, string>(id, null)), data));
+            AddJob("Инициализация пользователей СКУД", () => UserSteps(Targets(aDevTree, TChangeDevices.cdAllDevices, null), data));
         }
 
         public void InitMBNetCards(string aPath, XDocument aDevTree, XDocument aCards)
@@ -571,7 +571,7 @@ namespace DutyPoll
         {
             List<XElement> devices = aDevTree.Root.Descendants("Device").ToList();
             if (aMode == TChangeDevices.cdAllDevices)
-                return devices.Select(d => new KeyValuePair<int?, string>(ControllerID(d), null)).ToList();
+                return Controllers(aDevTree).Select(id => new KeyValuePair<int?, string>(id, null)).ToList();
             Dictionary<int?, List<int>> targets = new Dictionary<int?, List<int>>();
             foreach (int id in aIDs)
             {
