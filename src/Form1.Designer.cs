@@ -35,7 +35,7 @@ namespace InitSolrilor
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.tbStart = new System.Windows.Forms.ToolStripButton();
             this.tbStop = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
+            this.tbBreak = new System.Windows.Forms.ToolStripButton();
             this.miInit = new System.Windows.Forms.ToolStripDropDownButton();
             this.miInitDevTree = new System.Windows.Forms.ToolStripMenuItem();
             this.miInitDevices = new System.Windows.Forms.ToolStripMenuItem();
@@ -180,7 +180,7 @@ namespace InitSolrilor
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tbStart,
             this.tbStop,
-            this.toolStripButton1,
+            this.tbBreak,
             this.miInit,
             this.tbClear,
             this.mnChangeOPS,
@@ -213,15 +213,15 @@ namespace InitSolrilor
             this.tbStop.ToolTipText = "Остановить опрос";
             this.tbStop.Click += new System.EventHandler(this.tbStop_Click);
             // 
-            // toolStripButton1
+            // tbBreak
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton1.Image")));
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(63, 22);
-            this.toolStripButton1.Text = "Прервать";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tbBreak.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tbBreak.Image = ((System.Drawing.Image)(resources.GetObject("tbBreak.Image")));
+            this.tbBreak.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.tbBreak.Name = "tbBreak";
+            this.tbBreak.Size = new System.Drawing.Size(63, 22);
+            this.tbBreak.Text = "Прервать";
+            this.tbBreak.Click += new System.EventHandler(this.tbBreak_Click);
             // 
             // miInit
             // 
@@ -1537,7 +1537,7 @@ namespace InitSolrilor
         private System.Windows.Forms.ToolStripButton tbStart;
         private System.Windows.Forms.ToolStripButton tbStop;
         private System.Windows.Forms.ToolStripButton tbClear;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
+        private System.Windows.Forms.ToolStripButton tbBreak;
         private System.Windows.Forms.ToolStripDropDownButton miInit;
         private System.Windows.Forms.ToolStripMenuItem miInitDevTree;
         private System.Windows.Forms.ToolStripMenuItem miInitDevices;

@@ -320,7 +320,7 @@ namespace InitSolrilor
 
 
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tbBreak_Click(object sender, EventArgs e)
         {
             PollTask.BreakInit();
         }

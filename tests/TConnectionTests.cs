@@ -131,7 +131,7 @@ namespace InitSolrilor.Tests
             {
                 driver.Click("miCards");
                 driver.WaitLog("Опрос не запущен");
-                driver.Click("toolStripButton1");
+                driver.Click("tbBreak");
                 driver.WaitLog("Инициализация не выполняется");
             }
         }

@@ -96,7 +96,7 @@ namespace InitSolrilor.Tests
                 driver.Get<TPollTask>("PollTask").OnInit += aPercent =>
                 {
                     if (!clicked)
-                        driver.Form.Invoke(new Action(() => driver.Click("toolStripButton1")));
+                        driver.Form.Invoke(new Action(() => driver.Click("tbBreak")));
                     clicked = true;
                 };
                 driver.Click("miInitUsers");
