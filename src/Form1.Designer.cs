@@ -50,7 +50,7 @@ namespace InitSolrilor
             this.mnChangeOPS = new System.Windows.Forms.ToolStripDropDownButton();
             this.miApplyMBNet = new System.Windows.Forms.ToolStripMenuItem();
             this.miApplyCU = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripDropDownButton1 = new System.Windows.Forms.ToolStripDropDownButton();
+            this.mnChangeSKD = new System.Windows.Forms.ToolStripDropDownButton();
             this.miHoliday = new System.Windows.Forms.ToolStripMenuItem();
             this.miTimeZones = new System.Windows.Forms.ToolStripMenuItem();
             this.miCards = new System.Windows.Forms.ToolStripMenuItem();
@@ -184,7 +184,7 @@ namespace InitSolrilor
             this.miInit,
             this.tbClear,
             this.mnChangeOPS,
-            this.toolStripDropDownButton1});
+            this.mnChangeSKD});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(830, 25);
@@ -341,22 +341,22 @@ namespace InitSolrilor
             this.miApplyCU.Text = "Применить в контроллерах";
             this.miApplyCU.Click += new System.EventHandler(this.miApplyCU_Click);
             // 
-            // toolStripDropDownButton1
+            // mnChangeSKD
             // 
-            this.toolStripDropDownButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripDropDownButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mnChangeSKD.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.mnChangeSKD.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miHoliday,
             this.miTimeZones,
             this.miCards,
             this.miAL,
             this.всеИзмененияToolStripMenuItem,
             this.miALLSKDChanges});
-            this.toolStripDropDownButton1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton1.Image")));
-            this.toolStripDropDownButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
-            this.toolStripDropDownButton1.Size = new System.Drawing.Size(115, 22);
-            this.toolStripDropDownButton1.Text = "Изменения СКУД";
-            this.toolStripDropDownButton1.Click += new System.EventHandler(this.toolStripDropDownButton1_Click);
+            this.mnChangeSKD.Image = ((System.Drawing.Image)(resources.GetObject("mnChangeSKD.Image")));
+            this.mnChangeSKD.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.mnChangeSKD.Name = "mnChangeSKD";
+            this.mnChangeSKD.Size = new System.Drawing.Size(115, 22);
+            this.mnChangeSKD.Text = "Изменения СКУД";
+            this.mnChangeSKD.Click += new System.EventHandler(this.mnChangeSKD_Click);
             // 
             // miHoliday
             // 
@@ -1551,7 +1551,7 @@ namespace InitSolrilor
         private System.Windows.Forms.ToolStripDropDownButton mnChangeOPS;
         private System.Windows.Forms.ToolStripMenuItem miApplyMBNet;
         private System.Windows.Forms.ToolStripMenuItem miApplyCU;
-        private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButton1;
+        private System.Windows.Forms.ToolStripDropDownButton mnChangeSKD;
         private System.Windows.Forms.ToolStripMenuItem miHoliday;
         private System.Windows.Forms.ToolStripMenuItem miTimeZones;
         private System.Windows.Forms.ToolStripMenuItem miCards;

@@ -645,7 +645,7 @@ namespace InitSolrilor
             }
         }
 
-        private void toolStripDropDownButton1_Click(object sender, EventArgs e)
+        private void mnChangeSKD_Click(object sender, EventArgs e)
         {
 
         }
