@@ -1397,7 +1397,7 @@ namespace InitSolrilor
             this.btGetStates.TabIndex = 50;
             this.btGetStates.Text = "Запрос состояний";
             this.btGetStates.UseVisualStyleBackColor = true;
-            this.btGetStates.Click += new System.EventHandler(this.btRollBackBuffer_Click);
+            this.btGetStates.Click += new System.EventHandler(this.btGetStates_Click);
             // 
             // btCUResetPersCounter
             // 

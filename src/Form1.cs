@@ -970,10 +970,8 @@ namespace InitSolrilor
                 MessageBox.Show("Нет выбранного элемента управления!");
         }
 
-        private void btRollBackBuffer_Click(object sender, EventArgs e)
+        private void btGetStates_Click(object sender, EventArgs e)
         {
-            // This is the handler for the "Запрос состояний" button. It sends GetStates for the
-            // selected controller.
             if (lbCUs.SelectedIndex != -1)
                 SendCommand(int.Parse(Devices[lbCUs.SelectedIndex].Element("MBDev").Element("ID").Value), HWConfig.SolrilorConfig.DevTypes.dtCU, SolrilorSDK2.SolrilorCommands.Devices.GetStates);
             else
