@@ -315,7 +315,7 @@ namespace InitSolrilor
         {
             // Before a task exists, the check box state is simply read at Start.
             if (PollTask != null)
-                PollTask.SetWrightLog(chLog.Checked);
+                PollTask.SetWriteLog(chLog.Checked);
         }
 
 

@@ -143,7 +143,7 @@ namespace DutyPoll
             FWake.Set();
         }
 
-        public void SetWrightLog(bool aWriteLog)
+        public void SetWriteLog(bool aWriteLog)
         {
             FWriteLog = aWriteLog;
         }
