@@ -60,11 +60,11 @@ namespace InitSolrilor
             {
                 // Progress is marshalled to the UI thread the same way, because ProgressBar.Value
                 // must be set from the form's thread.
-                Invoke(new Action<int>(ShowInitprogress), aPercent);
+                Invoke(new Action<int>(ShowInitProgress), aPercent);
             }
             else
             {
-                this.ShowInitprogress(aPercent);
+                this.ShowInitProgress(aPercent);
             }
         }
 
@@ -78,7 +78,7 @@ namespace InitSolrilor
                 rtextLog.AppendText(String.Format("{0} {1}\r\n", aDT, aText));
         }
 
-        private void ShowInitprogress(int aPercent)
+        private void ShowInitProgress(int aPercent)
         {
             // The value must fit the progress bar's range, which is 0..100 unless changed. A value
             // outside it makes the setter throw.
