@@ -533,9 +533,9 @@ namespace InitSolrilor
                     {
                         // The current MN configuration and the new one are both passed in, so the
                         // task receives both the old and the new document.
-                        XDocument fOPS_And = XDocument.Load(String.Format(@"{0}\{1}", textPathUsers.Text, "OPSConfigMN.xml"));
+                        XDocument fOPS_Old = XDocument.Load(String.Format(@"{0}\{1}", textPathUsers.Text, "OPSConfigMN.xml"));
                         XDocument fOPS_New = XDocument.Load(textNewMNOPS.Text);
-                        PollTask.ChangeMBNetOPSConfig(textPathUsers.Text, fOPS_And, fOPS_New);
+                        PollTask.ChangeMBNetOPSConfig(textPathUsers.Text, fOPS_Old, fOPS_New);
                     }
                     catch (Exception)
                     {
@@ -557,9 +557,9 @@ namespace InitSolrilor
                     {
                         // The current CU configuration is compared against the file named in
                         // textNewCUOPS.
-                        XDocument fOPS_And = XDocument.Load(String.Format(@"{0}\{1}", textPathUsers.Text, "OPSConfigCU.xml"));
+                        XDocument fOPS_Old = XDocument.Load(String.Format(@"{0}\{1}", textPathUsers.Text, "OPSConfigCU.xml"));
                         XDocument fOPS_New = XDocument.Load(textNewCUOPS.Text);
-                        PollTask.ChangeMBOPSConfig(textPathUsers.Text, fOPS_And, fOPS_New);
+                        PollTask.ChangeMBOPSConfig(textPathUsers.Text, fOPS_Old, fOPS_New);
                     }
                     catch (Exception)
                     {
