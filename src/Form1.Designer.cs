@@ -141,7 +141,7 @@ namespace InitSolrilor
             this.lbParts = new System.Windows.Forms.ListBox();
             this.tabPage10 = new System.Windows.Forms.TabPage();
             this.dateTimePickerTime = new System.Windows.Forms.DateTimePicker();
-            this.dateTimePickerData = new System.Windows.Forms.DateTimePicker();
+            this.dateTimePickerDate = new System.Windows.Forms.DateTimePicker();
             this.btRestoreEvents = new System.Windows.Forms.Button();
             this.btRequestNumericalParams = new System.Windows.Forms.Button();
             this.btGetStates = new System.Windows.Forms.Button();
@@ -1333,7 +1333,7 @@ namespace InitSolrilor
             // tabPage10
             // 
             this.tabPage10.Controls.Add(this.dateTimePickerTime);
-            this.tabPage10.Controls.Add(this.dateTimePickerData);
+            this.tabPage10.Controls.Add(this.dateTimePickerDate);
             this.tabPage10.Controls.Add(this.btRestoreEvents);
             this.tabPage10.Controls.Add(this.btRequestNumericalParams);
             this.tabPage10.Controls.Add(this.btGetStates);
@@ -1361,13 +1361,13 @@ namespace InitSolrilor
             this.dateTimePickerTime.Size = new System.Drawing.Size(61, 20);
             this.dateTimePickerTime.TabIndex = 54;
             // 
-            // dateTimePickerData
+            // dateTimePickerDate
             // 
-            this.dateTimePickerData.Location = new System.Drawing.Point(532, 94);
-            this.dateTimePickerData.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.dateTimePickerData.Name = "dateTimePickerData";
-            this.dateTimePickerData.Size = new System.Drawing.Size(119, 20);
-            this.dateTimePickerData.TabIndex = 53;
+            this.dateTimePickerDate.Location = new System.Drawing.Point(532, 94);
+            this.dateTimePickerDate.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.dateTimePickerDate.Name = "dateTimePickerDate";
+            this.dateTimePickerDate.Size = new System.Drawing.Size(119, 20);
+            this.dateTimePickerDate.TabIndex = 53;
             // 
             // btRestoreEvents
             // 
@@ -1662,7 +1662,7 @@ namespace InitSolrilor
         private System.Windows.Forms.Button btGateStop;
         private System.Windows.Forms.Button btGateClose;
         private System.Windows.Forms.Button btGateOpen;
-        private System.Windows.Forms.DateTimePicker dateTimePickerData;
+        private System.Windows.Forms.DateTimePicker dateTimePickerDate;
         private System.Windows.Forms.Button btRestoreEvents;
         private System.Windows.Forms.DateTimePicker dateTimePickerTime;
         #endregion

@@ -1208,7 +1208,7 @@ namespace InitSolrilor
             {
                 // The date and the time come from two separate pickers. Only the date part of the
                 // first and the time part of the second are used.
-                DateTime d = dateTimePickerData.Value;
+                DateTime d = dateTimePickerDate.Value;
                 DateTime t = dateTimePickerTime.Value;
                 // The result is accurate to the second, with milliseconds dropped. For example, a
                 // date of 5 March and a time of 14:30:07 give 5 March 14:30:07.

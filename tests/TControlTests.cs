@@ -92,7 +92,7 @@ namespace InitSolrilor.Tests
                 driver.Click("btCUClearConfig");
                 driver.WaitLog("Контроллер 1: конфигурация контроллера очищена: удалено наборов данных 4");
 
-                driver.Get<DateTimePicker>("dateTimePickerData").Value = from;
+                driver.Get<DateTimePicker>("dateTimePickerDate").Value = from;
                 driver.Get<DateTimePicker>("dateTimePickerTime").Value = from;
                 driver.Click("btRestoreEvents");
                 driver.WaitLog("Контроллер 1: восстановлено событий с " + from.ToString("dd.MM.yyyy HH:mm:ss"));
