@@ -72,7 +72,7 @@ namespace InitSolrilor
             this.rbDevices = new System.Windows.Forms.RadioButton();
             this.rbForAllDevices = new System.Windows.Forms.RadioButton();
             this.textConfigFile = new System.Windows.Forms.TextBox();
-            this.lbID = new System.Windows.Forms.RichTextBox();
+            this.rtextIDs = new System.Windows.Forms.RichTextBox();
             this.textPathUsers = new System.Windows.Forms.TextBox();
             this.textNewCUOPS = new System.Windows.Forms.TextBox();
             this.textNewMNOPS = new System.Windows.Forms.TextBox();
@@ -520,7 +520,7 @@ namespace InitSolrilor
             this.tabPage2.Controls.Add(this.rbDevices);
             this.tabPage2.Controls.Add(this.rbForAllDevices);
             this.tabPage2.Controls.Add(this.textConfigFile);
-            this.tabPage2.Controls.Add(this.lbID);
+            this.tabPage2.Controls.Add(this.rtextIDs);
             this.tabPage2.Controls.Add(this.textPathUsers);
             this.tabPage2.Controls.Add(this.textNewCUOPS);
             this.tabPage2.Controls.Add(this.textNewMNOPS);
@@ -599,14 +599,14 @@ namespace InitSolrilor
             this.textConfigFile.Text = "D:\\P_Order\\88_ONVIF_MBNETII\\0_Solrilor-SDK II 2019_11_27\\SolrilorSDK2\\Конфигурации\\SolrilorC" +
     "onfig.xml";
             // 
-            // lbID
+            // rtextIDs
             // 
-            this.lbID.Location = new System.Drawing.Point(706, 103);
-            this.lbID.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.lbID.Name = "lbID";
-            this.lbID.Size = new System.Drawing.Size(76, 79);
-            this.lbID.TabIndex = 31;
-            this.lbID.Text = "";
+            this.rtextIDs.Location = new System.Drawing.Point(706, 103);
+            this.rtextIDs.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.rtextIDs.Name = "rtextIDs";
+            this.rtextIDs.Size = new System.Drawing.Size(76, 79);
+            this.rtextIDs.TabIndex = 31;
+            this.rtextIDs.Text = "";
             // 
             // textPathUsers
             // 
@@ -1571,7 +1571,7 @@ namespace InitSolrilor
         private System.Windows.Forms.RadioButton rbDevices;
         private System.Windows.Forms.RadioButton rbForAllDevices;
         private System.Windows.Forms.TextBox textConfigFile;
-        private System.Windows.Forms.RichTextBox lbID;
+        private System.Windows.Forms.RichTextBox rtextIDs;
         private System.Windows.Forms.TextBox textPathUsers;
         private System.Windows.Forms.TextBox textNewCUOPS;
         private System.Windows.Forms.TextBox textNewMNOPS;

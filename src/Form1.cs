@@ -579,10 +579,10 @@ namespace InitSolrilor
         private List<int> GetChangedDeviceIDs()
         {
             List<int> lint = new List<int>();
-            // Each line of lbID must hold one integer. For example, the lines "3" and "17" give
+            // Each line of rtextIDs must hold one integer. For example, the lines "3" and "17" give
             // [3, 17]. An empty or non-numeric line, including a trailing blank line, makes
             // Int32.Parse throw. The calling handler's catch then shows the file-open message.
-            foreach(string str in lbID.Lines.ToList())
+            foreach(string str in rtextIDs.Lines.ToList())
             {
                 lint.Add(Int32.Parse(str));
             }
@@ -599,7 +599,7 @@ namespace InitSolrilor
                 {
                     XDocument fconfig = XDocument.Load(textConfigFile.Text);
                     // All-devices mode passes null instead of an ID list. The other two modes pass
-                    // the IDs typed into lbID.
+                    // the IDs typed into rtextIDs.
                     if(rbForAllDevices.Checked)                    
                         PollTask.ChangeHolidays(fconfig, textPathUsers.Text, DutyPoll.TChangeDevices.cdAllDevices, null);
                     else
@@ -627,7 +627,7 @@ namespace InitSolrilor
                 {
                     XDocument fconfig = XDocument.Load(textConfigFile.Text);
                     // The target selection works the same as in miHoliday_Click: null IDs for all
-                    // devices, otherwise the IDs from lbID.
+                    // devices, otherwise the IDs from rtextIDs.
                     if (rbForAllDevices.Checked)
                         PollTask.ChangeCards(fconfig, textPathUsers.Text, DutyPoll.TChangeDevices.cdAllDevices, null);
                     else

@@ -37,7 +37,7 @@ namespace InitSolrilor.Tests
             {
                 driver.ConnectWithTree();
                 driver.Get<RadioButton>("rbDevices").Checked = true;
-                driver.Get<RichTextBox>("lbID").Text = "2\n7";
+                driver.Get<RichTextBox>("rtextIDs").Text = "2\n7";
                 driver.Click("miCards");
                 driver.WaitLog("Контроллера с ID 7 нет в дереве устройств, пропущен");
                 driver.WaitLog("Изменения СКУД: завершено");
@@ -45,7 +45,7 @@ namespace InitSolrilor.Tests
                 Assert.Contains("карт 3,", driver.Info("Контроллер 2"));
 
                 driver.Get<RadioButton>("rbReaders").Checked = true;
-                driver.Get<RichTextBox>("lbID").Text = "21\n22\n99";
+                driver.Get<RichTextBox>("rtextIDs").Text = "21\n22\n99";
                 driver.Click("miTimeZones");
                 driver.WaitLog("Считывателя с ID 99 нет в дереве устройств, пропущен");
                 driver.WaitLog("Контроллер 1: принято временных зон: 2 (для считывателей 21,22)");
