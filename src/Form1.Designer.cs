@@ -86,7 +86,7 @@ namespace InitSolrilor
             this.btnSelectPathUsers = new System.Windows.Forms.Button();
             this.button1 = new System.Windows.Forms.Button();
             this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.lbDevices = new System.Windows.Forms.TabControl();
+            this.tabControlDevices = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.btDoorDeny = new System.Windows.Forms.Button();
             this.btDoorConfirm = new System.Windows.Forms.Button();
@@ -163,7 +163,7 @@ namespace InitSolrilor
             this.tabPage1.SuspendLayout();
             this.tabPage2.SuspendLayout();
             this.tabPage3.SuspendLayout();
-            this.lbDevices.SuspendLayout();
+            this.tabControlDevices.SuspendLayout();
             this.tabPage4.SuspendLayout();
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
@@ -743,7 +743,7 @@ namespace InitSolrilor
             // 
             // tabPage3
             // 
-            this.tabPage3.Controls.Add(this.lbDevices);
+            this.tabPage3.Controls.Add(this.tabControlDevices);
             this.tabPage3.Location = new System.Drawing.Point(4, 22);
             this.tabPage3.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.tabPage3.Name = "tabPage3";
@@ -753,22 +753,22 @@ namespace InitSolrilor
             this.tabPage3.Text = "Управление";
             this.tabPage3.UseVisualStyleBackColor = true;
             // 
-            // lbDevices
+            // tabControlDevices
             // 
-            this.lbDevices.Controls.Add(this.tabPage4);
-            this.lbDevices.Controls.Add(this.tabPage5);
-            this.lbDevices.Controls.Add(this.tabPage6);
-            this.lbDevices.Controls.Add(this.tabPage7);
-            this.lbDevices.Controls.Add(this.tabPage11);
-            this.lbDevices.Controls.Add(this.tabPage8);
-            this.lbDevices.Controls.Add(this.tabPage9);
-            this.lbDevices.Controls.Add(this.tabPage10);
-            this.lbDevices.Location = new System.Drawing.Point(4, 6);
-            this.lbDevices.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
-            this.lbDevices.Name = "lbDevices";
-            this.lbDevices.SelectedIndex = 0;
-            this.lbDevices.Size = new System.Drawing.Size(809, 180);
-            this.lbDevices.TabIndex = 0;
+            this.tabControlDevices.Controls.Add(this.tabPage4);
+            this.tabControlDevices.Controls.Add(this.tabPage5);
+            this.tabControlDevices.Controls.Add(this.tabPage6);
+            this.tabControlDevices.Controls.Add(this.tabPage7);
+            this.tabControlDevices.Controls.Add(this.tabPage11);
+            this.tabControlDevices.Controls.Add(this.tabPage8);
+            this.tabControlDevices.Controls.Add(this.tabPage9);
+            this.tabControlDevices.Controls.Add(this.tabPage10);
+            this.tabControlDevices.Location = new System.Drawing.Point(4, 6);
+            this.tabControlDevices.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
+            this.tabControlDevices.Name = "tabControlDevices";
+            this.tabControlDevices.SelectedIndex = 0;
+            this.tabControlDevices.Size = new System.Drawing.Size(809, 180);
+            this.tabControlDevices.TabIndex = 0;
             // 
             // tabPage4
             // 
@@ -1513,7 +1513,7 @@ namespace InitSolrilor
             this.tabPage2.ResumeLayout(false);
             this.tabPage2.PerformLayout();
             this.tabPage3.ResumeLayout(false);
-            this.lbDevices.ResumeLayout(false);
+            this.tabControlDevices.ResumeLayout(false);
             this.tabPage4.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
             this.tabPage6.ResumeLayout(false);
@@ -1586,7 +1586,7 @@ namespace InitSolrilor
         private System.Windows.Forms.Button btnSelectPathUsers;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.TabPage tabPage3;
-        private System.Windows.Forms.TabControl lbDevices;
+        private System.Windows.Forms.TabControl tabControlDevices;
         private System.Windows.Forms.TabPage tabPage4;
         private System.Windows.Forms.TabPage tabPage5;
         private System.Windows.Forms.TabPage tabPage6;
