@@ -55,7 +55,7 @@ namespace InitSolrilor
             this.miTimeZones = new System.Windows.Forms.ToolStripMenuItem();
             this.miCards = new System.Windows.Forms.ToolStripMenuItem();
             this.miAL = new System.Windows.Forms.ToolStripMenuItem();
-            this.всеИзмененияToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.miALLSKDChanges = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
@@ -349,7 +349,7 @@ namespace InitSolrilor
             this.miTimeZones,
             this.miCards,
             this.miAL,
-            this.всеИзмененияToolStripMenuItem,
+            this.toolStripSeparator1,
             this.miALLSKDChanges});
             this.mnChangeSKD.Image = ((System.Drawing.Image)(resources.GetObject("mnChangeSKD.Image")));
             this.mnChangeSKD.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -386,10 +386,10 @@ namespace InitSolrilor
             this.miAL.Text = "Уровни доступа";
             this.miAL.Click += new System.EventHandler(this.miAL_Click);
             // 
-            // всеИзмененияToolStripMenuItem
+            // toolStripSeparator1
             // 
-            this.всеИзмененияToolStripMenuItem.Name = "всеИзмененияToolStripMenuItem";
-            this.всеИзмененияToolStripMenuItem.Size = new System.Drawing.Size(172, 6);
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(172, 6);
             // 
             // miALLSKDChanges
             // 
@@ -1557,7 +1557,7 @@ namespace InitSolrilor
         private System.Windows.Forms.ToolStripMenuItem miCards;
         private System.Windows.Forms.ToolStripMenuItem miAL;
         private System.Windows.Forms.ToolStripMenuItem miALLSKDChanges;
-        private System.Windows.Forms.ToolStripSeparator всеИзмененияToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.Label label1;
