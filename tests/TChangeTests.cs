@@ -5,7 +5,7 @@ using Xunit;
 namespace InitSolrilor.Tests
 {
     /// <summary>
-    /// Jobs 12-13: Изменения ОПС and Изменения СКУД.
+    /// Изменения ОПС and Изменения СКУД.
     /// </summary>
     public class TChangeTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace InitSolrilor.Tests
 {
     /// <summary>
-    /// Jobs 1-5: the window, Старт, events and states, Стоп, the exchange log; the rules of Start.
+    /// The window, Старт, events and states, Стоп, the exchange log; the rules of Start.
     /// </summary>
     public class TConnectionTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace InitSolrilor.Tests
 {
     /// <summary>
-    /// Jobs 14-15: the Управление tabs and the Контроллеры tab.
+    /// The Управление tabs and the Контроллеры tab.
     /// </summary>
     public class TControlTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace InitSolrilor.Tests
 {
     /// <summary>
-    /// Job 16: the "..." buttons fill the device-tree file and the folder.
+    /// The "..." buttons fill the device-tree file and the folder.
     /// </summary>
     public class TDialogTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace InitSolrilor.Tests
 {
     /// <summary>
-    /// Jobs 6-11: the Инициализация menu, Прервать and Очистить, checked through what the controller
+    /// The Инициализация menu, Прервать and Очистить, checked through what the controller
     /// then holds.
     /// </summary>
     public class TInitTests
