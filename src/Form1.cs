@@ -192,8 +192,7 @@ namespace InitSolrilor
             // Outs keeps only the Out elements that have a Name, in the same order as lbOuts.
             Outs = aDevTree.Root.Descendants("Outs").Elements("Out").Where(e => e.Element("Name") != null).ToList();
             foreach (XElement e in Outs)
-                if (e.Element("Name") != null)
-                    lbOuts.Items.Add(e.Element("Name").Value);
+                lbOuts.Items.Add(e.Element("Name").Value);
         }
 
         private void LoadDeviceList(XDocument aDevTree)
@@ -582,7 +581,7 @@ namespace InitSolrilor
             // Each line of rtextIDs must hold one integer. For example, the lines "3" and "17" give
             // [3, 17]. An empty or non-numeric line, including a trailing blank line, makes
             // Int32.Parse throw. The calling handler's catch then shows the file-open message.
-            foreach(string str in rtextIDs.Lines.ToList())
+            foreach(string str in rtextIDs.Lines)
             {
                 lint.Add(Int32.Parse(str));
             }
