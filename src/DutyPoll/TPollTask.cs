@@ -569,9 +569,9 @@ namespace DutyPoll
         /// </summary>
         private List<KeyValuePair<int?, string>> Targets(XDocument aDevTree, TChangeDevices aMode, List<int> aIDs)
         {
-            List<XElement> devices = aDevTree.Root.Descendants("Device").ToList();
             if (aMode == TChangeDevices.cdAllDevices)
                 return Controllers(aDevTree).Select(id => new KeyValuePair<int?, string>(id, null)).ToList();
+            List<XElement> devices = aDevTree.Root.Descendants("Device").ToList();
             Dictionary<int?, List<int>> targets = new Dictionary<int?, List<int>>();
             foreach (int id in aIDs)
             {
